@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using QUAVOVEX.Common;
-using QUAVOVEX.Common.GP;
 using QUAVOVEX.Platform.Common.SDModel;
 using QUAVOVEX.Platform.Common.SDBG.Models;
 

@@ -587,7 +587,7 @@ namespace QUAVOVEX.ALDETIX
 
         public NC_Bank_Statement_HDR(gpConnection aGPConnection) : base(aGPConnection)
         {
-            m_Keys.Add("BankID", "NC_Statement_Number");
+            m_Keys.Add(new string[] { "BankID", "NC_Statement_Number" });
             m_PrimaryKeyIndex = 0;
             ClearTable();
         }

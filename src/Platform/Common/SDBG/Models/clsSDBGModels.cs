@@ -17,14 +17,4 @@ namespace QUAVOVEX.Platform.Common.SDBG.Models
         SUCCESS_REFRESH_WAIT_FOR_MFA = 8
     }
 
-    /// <summary>
-    /// NONE is 0, so a default or missing value means no user action is required.
-    /// </summary>
-    public enum SDBGUserActionRequiredType
-    {
-        NONE = 0,
-        CHANGE_CREDENTIALS = 1,
-        OTHER = 2
-    }
-
 }
