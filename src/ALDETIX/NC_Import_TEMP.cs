@@ -140,11 +140,11 @@ namespace QUAVOVEX.ALDETIX
         }
 
         /// <summary>
-        /// This returns a shallow MemberwiseClone. The result is cast to NC_Bank_Details.
+        /// This returns a shallow MemberwiseClone of the record.
         /// </summary>
-        public NC_Bank_Details Clone ()
+        public NC_Import_TEMP Clone ()
         {
-            return (NC_Bank_Details) this.MemberwiseClone();
+            return (NC_Import_TEMP) this.MemberwiseClone();
         }
     }
 }

@@ -1,0 +1,49 @@
+#!/usr/bin/env bash
+# Starts the stand-ins for what these machines lack and leaves them running: MariaDB in MSSQL mode
+# (GP's SQL Server) behind stubs/sqlproxy.py, with GP's databases DYNAMICS, TWO and THREE laid
+# anew and the add-in's schema (src/Schema) loaded. Running it again lays the databases anew.
+set -e
+here=$(cd "$(dirname "$0")" && pwd)
+DATA=${ALDETIX_DB_DIR:-/tmp/aldetix-db}
+SOCK=$DATA/mysqld.sock
+DB_PORT=3407
+PROXY_PORT=3406
+SA_PASSWORD=${ALDETIX_SA_PASSWORD:-gpstandin}
+SYSTEM_DB=DYNAMICS
+COMPANY_DBS="TWO THREE"
+
+listening() { (exec 3<>/dev/tcp/127.0.0.1/$1) 2>/dev/null; }
+
+if [ ! -d "$DATA/mysql" ]; then
+  mkdir -p "$DATA"
+  chown mysql:mysql "$DATA"
+  mariadb-install-db --user=mysql --datadir="$DATA" --skip-test-db >/dev/null
+fi
+if ! listening $DB_PORT; then
+  (setsid mariadbd --user=mysql --datadir="$DATA" --socket="$SOCK" --port=$DB_PORT \
+     --bind-address=127.0.0.1 --sql-mode=MSSQL --skip-log-bin --skip-ssl \
+     >"$DATA/mariadb.log" 2>&1 &)
+  for i in $(seq 60); do listening $DB_PORT && break; sleep 0.5; done
+fi
+if ! listening $PROXY_PORT; then
+  (setsid python3 "$here/sqlproxy.py" $PROXY_PORT $DB_PORT >"$DATA/proxy.log" 2>&1 &)
+  for i in $(seq 20); do listening $PROXY_PORT && break; sleep 0.25; done
+fi
+
+sql() { mariadb --socket="$SOCK" -u root "$@"; }
+sql <<SQL
+DELETE FROM mysql.global_priv WHERE User = '';
+CREATE USER IF NOT EXISTS 'sa'@'localhost' IDENTIFIED BY '$SA_PASSWORD';
+CREATE USER IF NOT EXISTS 'sa'@'%' IDENTIFIED BY '$SA_PASSWORD';
+GRANT ALL ON *.* TO 'sa'@'localhost' WITH GRANT OPTION;
+GRANT ALL ON *.* TO 'sa'@'%' WITH GRANT OPTION;
+FLUSH PRIVILEGES;
+SQL
+for db in $SYSTEM_DB $COMPANY_DBS; do
+  sql -e "DROP DATABASE IF EXISTS [$db]; CREATE DATABASE [$db];"
+done
+cat "$here/gp-system.sql" "$here/../src/Schema/system.sql" | sql $SYSTEM_DB
+for db in $COMPANY_DBS; do
+  cat "$here/gp-company.sql" "$here/../src/Schema/company.sql" | sql $db
+done
+echo "stand-ins running: DSN ALDETIX (ODBCINI=$here/odbc.ini), login sa"

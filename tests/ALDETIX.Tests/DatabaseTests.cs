@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using QUAVOVEX.Common;
+using Xunit;
+
+namespace QUAVOVEX.ALDETIX.Tests
+{
+    public class DatabaseTests
+    {
+        public DatabaseTests()
+        {
+            StandIn.Sql("delete from [TWO].NCABR001");
+        }
+
+        private static NC_Bank_Details NewBank(gpConnection aConn, string aBankID, string aAccount)
+        {
+            NC_Bank_Details lBank = new NC_Bank_Details(aConn);
+            lBank.BankID = aBankID;
+            lBank.BankAccountNumber = aAccount;
+            lBank.BankName = "Bank " + aBankID;
+            Assert.True(lBank.SaveTable());
+            return lBank;
+        }
+
+        [Fact]
+        public void InitSQLConnection_SaReadsVersion_OtherLoginIsRefused()
+        {
+            ALDETIX_DexInterface3 lInterface = StandIn.Connect();
+            Assert.Equal(180001, lInterface.m_GPConnection.GPVersion);
+            Assert.Equal("TWO", lInterface.m_GPConnection.GPCompanyDB);
+            Assert.True(lInterface.m_GPConnection.IsODBC);
+
+            Assert.ThrowsAny<Exception>(() => new ALDETIX_DexInterface3().InitSQLConnection(StandIn.Dsn, "gpuser", StandIn.Password, "DYNAMICS", "TWO"));
+        }
+
+        [Fact]
+        public void TableRecord_SaveReadUpdateAndMissing()
+        {
+            gpConnection lConn = StandIn.Connect().m_GPConnection;
+            NewBank(lConn, "BANK1", "11112222");
+
+            NC_Bank_Details lRead = new NC_Bank_Details(lConn);
+            lRead.BankID = "BANK1";
+            Assert.True(lRead.GetTable());
+            Assert.Equal(gpTableBase.OKAY, lRead.err());
+            Assert.Equal("11112222", lRead.BankAccountNumber);
+            Assert.Equal(new DateTime(1900, 1, 1), lRead.NC_Last_Statement_Date);
+
+            lRead.BankName = "Renamed";
+            lRead.NC_Virtual_Bank = true;
+            Assert.True(lRead.SaveTable());
+            Assert.Equal(1, StandIn.Count("select count(*) from [TWO].NCABR001"));
+
+            NC_Bank_Details lAgain = new NC_Bank_Details(lConn);
+            lAgain.BankID = "BANK1";
+            Assert.True(lAgain.GetTableBy(1));
+            Assert.Equal("Renamed", lAgain.BankName);
+            Assert.True(lAgain.NC_Virtual_Bank);
+
+            NC_Bank_Details lClone = lAgain.Clone();
+            Assert.NotSame(lAgain, lClone);
+            Assert.Equal("Renamed", lClone.BankName);
+
+            NC_Bank_Details lMissing = new NC_Bank_Details(lConn);
+            lMissing.BankID = "NOSUCHBANK";
+            Assert.False(lMissing.GetTable());
+            Assert.Equal(gpTableBase.MISSING, lMissing.err());
+        }
+
+        [Fact]
+        public void TableRecord_WalksInKeyOrderAndDeletes()
+        {
+            gpConnection lConn = StandIn.Connect().m_GPConnection;
+            NewBank(lConn, "BANKC", "3");
+            NewBank(lConn, "BANKA", "1");
+            NewBank(lConn, "BANKB", "2");
+
+            NC_Bank_Details lWalk = new NC_Bank_Details(lConn);
+            List<string> lSeen = new List<string>();
+            bool lFound = lWalk.GetFirstTable();
+            while (lFound)
+            {
+                lSeen.Add(lWalk.BankID);
+                lFound = lWalk.GetNextTable();
+            }
+            Assert.Equal(new[] { "BANKA", "BANKB", "BANKC" }, lSeen);
+            Assert.Equal(gpTableBase.MISSING, lWalk.err());
+
+            NC_Bank_Details lDelete = new NC_Bank_Details(lConn);
+            lDelete.BankID = "BANKB";
+            Assert.True(lDelete.DeleteTable());
+            Assert.False(lDelete.GetTable());
+            Assert.Equal(2, StandIn.Count("select count(*) from [TWO].NCABR001"));
+
+            StandIn.Sql("delete from [TWO].NCABR001");
+            Assert.False(new NC_Bank_Details(lConn).GetFirstTable());
+        }
+
+        [Fact]
+        public void Transaction_RollbackLeavesNothing_CommitKeepsRow()
+        {
+            gpConnection lConn = StandIn.Connect().m_GPConnection;
+
+            lConn.BeginTransaction();
+            NewBank(lConn, "ROLLED", "1");
+            lConn.RollbackTransaction();
+            Assert.Equal(0, StandIn.Count("select count(*) from [TWO].NCABR001"));
+
+            lConn.BeginTransaction();
+            NewBank(lConn, "KEPT", "2");
+            lConn.CommitTransaction();
+            Assert.Equal(1, StandIn.Count("select count(*) from [TWO].NCABR001 where BANKID='KEPT'"));
+
+            Assert.Throws<NotSupportedException>(() => lConn.CommitTransaction());
+        }
+
+        public class BankRow
+        {
+            public string BANKID { get; set; }
+            public string BNKACTNM { get; set; }
+            public string Name { get; set; }
+        }
+
+        [Fact]
+        public void SqlQuery_ParametersAndToList()
+        {
+            gpConnection lConn = StandIn.Connect().m_GPConnection;
+            NewBank(lConn, "BANK1", "111");
+            NewBank(lConn, "BANK2", "222");
+
+            ncSqlQuery lQuery = lConn.CreateSqlQuery();
+            lQuery.Add("select * from [{0}]..NCABR001 where BNKACTNM = @Account or BANKID = @BankIDLonger order by BANKID", "TWO");
+            lQuery.AddParam("@Account", System.Data.SqlDbType.Char, 21, "222");
+            lQuery.AddParam("@BankIDLonger", System.Data.SqlDbType.Char, "NONE");
+            lQuery.Execute();
+            List<BankRow> lPlain = lQuery.ToList<BankRow>();
+            Assert.Single(lPlain);
+            Assert.Equal("BANK2", lPlain[0].BANKID);
+            Assert.Null(lPlain[0].Name);
+
+            lQuery = lConn.CreateSqlQuery();
+            lQuery.Add("select * from [TWO].dbo.NCABR001 order by BANKID");
+            lQuery.Execute();
+            List<BankRow> lMapped = lQuery.ToList<BankRow>(new[] { "Name=BANKNAME", "BANKID=BANKID" }, 1);
+            Assert.Single(lMapped);
+            Assert.Equal("Bank BANK2", lMapped[0].Name);
+            Assert.Null(lMapped[0].BNKACTNM);
+        }
+    }
+}
