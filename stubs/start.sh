@@ -1,13 +1,23 @@
 #!/usr/bin/env bash
-# Starts the stand-ins for what these machines lack and leaves them running: MariaDB in MSSQL mode
-# (GP's SQL Server) behind stubs/sqlproxy.py, with GP's databases DYNAMICS, TWO and THREE laid
-# anew and the add-in's schema (src/Schema) loaded. Running it again lays the databases anew.
+# Installs what is missing, then starts the stand-ins for what these machines lack and leaves them
+# running: MariaDB in MSSQL mode (GP's SQL Server) behind stubs/sqlproxy.py, with GP's databases
+# DYNAMICS, TWO, THREE and tempdb laid anew and the add-in's schema (src/Schema) loaded, and the
+# bank gateway (stubs/gateway.py with stubs/gateway-data.json). Running it again lays the databases
+# anew. With --sample it also loads stubs/sample-data.sql.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
+PACKAGES="mono-complete mariadb-server odbc-mariadb unixodbc"
+missing=""
+for p in $PACKAGES; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
+if [ -n "$missing" ]; then
+  apt-get update
+  DEBIAN_FRONTEND=noninteractive apt-get install -y $missing
+fi
 DATA=${ALDETIX_DB_DIR:-/tmp/aldetix-db}
 SOCK=$DATA/mysqld.sock
 DB_PORT=3407
 PROXY_PORT=3406
+GATEWAY_PORT=8089
 SA_PASSWORD=${ALDETIX_SA_PASSWORD:-gpstandin}
 SYSTEM_DB=DYNAMICS
 COMPANY_DBS="TWO THREE"
@@ -29,6 +39,10 @@ if ! listening $PROXY_PORT; then
   (setsid python3 "$here/sqlproxy.py" $PROXY_PORT $DB_PORT >"$DATA/proxy.log" 2>&1 &)
   for i in $(seq 20); do listening $PROXY_PORT && break; sleep 0.25; done
 fi
+if ! listening $GATEWAY_PORT; then
+  (setsid python3 "$here/gateway.py" $GATEWAY_PORT "$here/gateway-data.json" >"$DATA/gateway.log" 2>&1 &)
+  for i in $(seq 20); do listening $GATEWAY_PORT && break; sleep 0.25; done
+fi
 
 sql() { mariadb --socket="$SOCK" -u root "$@"; }
 sql <<SQL
@@ -39,11 +53,15 @@ GRANT ALL ON *.* TO 'sa'@'localhost' WITH GRANT OPTION;
 GRANT ALL ON *.* TO 'sa'@'%' WITH GRANT OPTION;
 FLUSH PRIVILEGES;
 SQL
-for db in $SYSTEM_DB $COMPANY_DBS; do
+for db in tempdb $SYSTEM_DB $COMPANY_DBS; do
   sql -e "DROP DATABASE IF EXISTS [$db]; CREATE DATABASE [$db];"
 done
+sql tempdb <"$here/gp-tempdb.sql"
 cat "$here/gp-system.sql" "$here/../src/Schema/system.sql" | sql $SYSTEM_DB
 for db in $COMPANY_DBS; do
   cat "$here/gp-company.sql" "$here/../src/Schema/company.sql" | sql $db
 done
-echo "stand-ins running: DSN ALDETIX (ODBCINI=$here/odbc.ini), login sa"
+if [ "$1" = "--sample" ]; then
+  sql <"$here/sample-data.sql"
+fi
+echo "stand-ins running: DSN ALDETIX (ODBCINI=$here/odbc.ini), login sa; gateway http://127.0.0.1:$GATEWAY_PORT"

@@ -1,5 +1,7 @@
 using System;
 using System.Data.Odbc;
+using System.IO;
+using System.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -16,9 +18,22 @@ namespace QUAVOVEX.ALDETIX.Tests
         public const string SystemDB = "DYNAMICS";
         public static string Password => Environment.GetEnvironmentVariable("ALDETIX_SA_PASSWORD") ?? "gpstandin";
 
+        public const string GatewayURL = "http://127.0.0.1:8089";
+
+        /// <summary>
+        /// The add-in as GP's front end loads it, but a test fails where GP would show its dialog.
+        /// </summary>
+        public class Interface : ALDETIX_DexInterface3
+        {
+            protected override void ReportException(Exception e)
+            {
+                throw new Xunit.Sdk.XunitException("ReportException reached: " + e);
+            }
+        }
+
         public static ALDETIX_DexInterface3 Connect(string aCompanyDB = "TWO")
         {
-            ALDETIX_DexInterface3 lInterface = new ALDETIX_DexInterface3();
+            ALDETIX_DexInterface3 lInterface = new Interface();
             lInterface.InitSQLConnection(Dsn, "sa", Password, SystemDB, aCompanyDB);
             return lInterface;
         }
@@ -36,6 +51,26 @@ namespace QUAVOVEX.ALDETIX.Tests
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Empties the add-in's tables and the import table, then loads stubs/sample-data.sql, which
+        /// matches stubs/gateway-data.json.
+        /// </summary>
+        public static void LoadSample()
+        {
+            string lDir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(lDir, "stubs")))
+                lDir = Path.GetDirectoryName(lDir);
+            string lScript = File.ReadAllText(Path.Combine(lDir, "stubs", "sample-data.sql"));
+            string[] lInserts = lScript.Split(new[] { ";\n" }, StringSplitOptions.None)
+                .Select(r => string.Join("\n", r.Split('\n').Where(l => !l.StartsWith("--"))).Trim())
+                .Where(r => r.Length > 0).ToArray();
+            Sql("delete from [DYNAMICS].NCABR047", "delete from [DYNAMICS].NCSYS001", "delete from tempdb.NC_Import_TEMP");
+            foreach (string lDB in new[] { "TWO", "THREE" })
+                foreach (string lTable in new[] { "NCABR001", "NCABR008", "NCABR020", "NCABR224", "NCABR408" })
+                    Sql("delete from [" + lDB + "]." + lTable);
+            Sql(lInserts);
         }
 
         public static int Count(string aSQL)
