@@ -3,10 +3,11 @@
 # running: MariaDB in MSSQL mode (GP's SQL Server) behind stubs/sqlproxy.py, with GP's databases
 # DYNAMICS, TWO, THREE and tempdb laid anew and the add-in's schema (src/Schema) loaded, and the
 # bank gateway (stubs/gateway.py with stubs/gateway-data.json). Running it again lays the databases
-# anew. With --sample it also loads stubs/sample-data.sql.
+# anew. An SMTP server (python3-aiosmtpd on 127.0.0.1:25) keeps what it receives in the maildir
+# $ALDETIX_DB_DIR/mail. With --sample it also loads stubs/sample-data.sql.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
-PACKAGES="mono-complete mariadb-server odbc-mariadb unixodbc"
+PACKAGES="mono-complete mariadb-server odbc-mariadb unixodbc python3-aiosmtpd"
 missing=""
 for p in $PACKAGES; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
 if [ -n "$missing" ]; then
@@ -42,6 +43,11 @@ fi
 if ! listening $GATEWAY_PORT; then
   (setsid python3 "$here/gateway.py" $GATEWAY_PORT "$here/gateway-data.json" >"$DATA/gateway.log" 2>&1 &)
   for i in $(seq 20); do listening $GATEWAY_PORT && break; sleep 0.25; done
+fi
+if ! listening 25; then
+  (setsid /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:25 -c aiosmtpd.handlers.Mailbox "$DATA/mail" \
+     >"$DATA/smtp.log" 2>&1 &)
+  for i in $(seq 20); do listening 25 && break; sleep 0.25; done
 fi
 
 sql() { mariadb --socket="$SOCK" -u root "$@"; }

@@ -475,12 +475,12 @@ namespace QUAVOVEX.Common
             return Major * 10000 + Minor * 100 + Build;
         }
         /// <summary>
-        /// Last day of the month, for example 15 Feb 2024 gives 29 Feb 2024. AddMonths clamps the
-        /// day first, so 31 Jan gives 29 Feb, minus 31 days, which is 29 Jan.
+        /// Last day of the month, for example 15 Feb 2024 gives 29 Feb 2024 and 31 Jan gives 31 Jan.
+        /// The day goes to the 1st before AddMonths, so no day is clamped; the time is kept.
         /// </summary>
         public static DateTime DateTime_EOM(DateTime aDateTime)
         {
-            return aDateTime.AddMonths(1).AddDays(-aDateTime.Day);
+            return aDateTime.AddDays(1 - aDateTime.Day).AddMonths(1).AddDays(-1);
         }
 
         /// <summary>
@@ -691,7 +691,7 @@ namespace QUAVOVEX.Common
             {
                 // The attachment is always named PO.pdf with the PDF content type.
                 System.Net.Mail.Attachment aAttachment = new System.Net.Mail.Attachment(new System.IO.MemoryStream(aAttachmentData), "PO.pdf");
-                aAttachment.ContentType = new System.Net.Mime.ContentType("application/pdf");
+                aAttachment.ContentType.MediaType = "application/pdf";
                 aMail.Attachments.Add(aAttachment);
             }
 
