@@ -2,12 +2,13 @@
 # Installs what is missing, then starts the stand-ins for what these machines lack and leaves them
 # running: MariaDB in MSSQL mode (GP's SQL Server) behind stubs/sqlproxy.py, with GP's databases
 # DYNAMICS, TWO, THREE and tempdb laid anew and the add-in's schema (src/Schema) loaded, and the
-# bank gateway (stubs/gateway.py with stubs/gateway-data.json). Running it again lays the databases
+# bank gateway (stubs/gateway.py with stubs/gateway-data.json) and SQL Server's TDS endpoint on
+# 127.0.0.1:1433 (stubs/tds.py). Running it again lays the databases
 # anew. An SMTP server (python3-aiosmtpd on 127.0.0.1:25) keeps what it receives in the maildir
 # $ALDETIX_DB_DIR/mail. With --sample it also loads stubs/sample-data.sql.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
-PACKAGES="mono-complete mariadb-server odbc-mariadb unixodbc python3-aiosmtpd"
+PACKAGES="mono-complete mariadb-server odbc-mariadb unixodbc python3-aiosmtpd python3-pymysql"
 missing=""
 for p in $PACKAGES; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
 if [ -n "$missing" ]; then
@@ -19,6 +20,7 @@ SOCK=$DATA/mysqld.sock
 DB_PORT=3407
 PROXY_PORT=3406
 GATEWAY_PORT=8089
+TDS_PORT=1433
 SA_PASSWORD=${ALDETIX_SA_PASSWORD:-gpstandin}
 SYSTEM_DB=DYNAMICS
 COMPANY_DBS="TWO THREE"
@@ -43,6 +45,10 @@ fi
 if ! listening $GATEWAY_PORT; then
   (setsid python3 "$here/gateway.py" $GATEWAY_PORT "$here/gateway-data.json" >"$DATA/gateway.log" 2>&1 &)
   for i in $(seq 20); do listening $GATEWAY_PORT && break; sleep 0.25; done
+fi
+if ! listening $TDS_PORT; then
+  (setsid /usr/bin/python3 "$here/tds.py" $TDS_PORT $DB_PORT >"$DATA/tds.log" 2>&1 &)
+  for i in $(seq 20); do listening $TDS_PORT && break; sleep 0.25; done
 fi
 if ! listening 25; then
   (setsid /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:25 -c aiosmtpd.handlers.Mailbox "$DATA/mail" \

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using QUAVOVEX.Common;
+using Xunit;
+
+namespace QUAVOVEX.ALDETIX.Tests
+{
+    /// <summary>
+    /// The calls that only take a SqlConnection, against the TDS stand-in (stubs/tds.py) on
+    /// 127.0.0.1:1433 in front of the same MariaDB.
+    /// </summary>
+    public class SqlClientTests
+    {
+        private const string Server = "127.0.0.1";
+
+        public SqlClientTests()
+        {
+            StandIn.Sql("delete from [TWO].NCABR001");
+        }
+
+        private static gpConnection Connect()
+        {
+            return gpConnection.Init_SQL(Server, "sa", StandIn.Password, "DYNAMICS", "TWO");
+        }
+
+        private static void NewBank(gpConnection aConn, string aBankID, string aAccount)
+        {
+            NC_Bank_Details lBank = new NC_Bank_Details(aConn);
+            lBank.BankID = aBankID;
+            lBank.BankAccountNumber = aAccount;
+            lBank.BankName = "Bank " + aBankID;
+            lBank.NC_Last_Statement_Balance = 12.34m;
+            lBank.NC_Last_Statement_Date = new DateTime(2024, 5, 6, 7, 8, 9);
+            Assert.True(lBank.SaveTable());
+        }
+
+        [Fact]
+        public void ConnectToDB_RightAndWrongPassword()
+        {
+            Assert.True(ncUtilsLib.ConnectToDB(Server, "sa", StandIn.Password, "TWO", out SqlConnection lConn, out string lError), lError);
+            Assert.Equal(ConnectionState.Closed, lConn.State);
+            Assert.False(ncUtilsLib.ConnectToDB(Server, "sa", "wrong", "TWO", out lConn, out lError));
+            Assert.Null(lConn);
+            Assert.Contains("Access denied", lError);
+
+            Assert.True(ncUtilsLib.ConnectToDB(ncUtilsLib.GetConnectionStr(Server, "sa", StandIn.Password, "TWO", false), out lConn, out lError), lError);
+            Assert.False(ncUtilsLib.ConnectToDB(ncUtilsLib.GetConnectionStr(Server, "sa", "wrong", "TWO", false), out lConn, out lError));
+            Assert.Contains("Access denied", lError);
+        }
+
+        [Fact]
+        public void Init_ReadsVersionAndDatabases()
+        {
+            gpConnection lConn = Connect();
+            Assert.Equal(180001, lConn.GPVersion);
+            Assert.False(lConn.IsODBC);
+
+            gpConnection lFromConn = gpConnection.Init(new SqlConnection(ncUtilsLib.GetConnectionStr(Server, "sa", StandIn.Password, "THREE", false)));
+            Assert.Equal("DYNAMICS", lFromConn.GPSystemDB);
+            Assert.Equal("THREE", lFromConn.GPCompanyDB);
+            Assert.Equal(180001, lFromConn.GPVersion);
+        }
+
+        [Fact]
+        public void TableRecord_SaveReadWalkDelete()
+        {
+            gpConnection lConn = Connect();
+            NewBank(lConn, "BANKB", "2");
+            NewBank(lConn, "BANKA", "1");
+
+            NC_Bank_Details lRead = new NC_Bank_Details(lConn);
+            lRead.BankID = "BANKA";
+            Assert.True(lRead.GetTable());
+            Assert.Equal("1", lRead.BankAccountNumber);
+            Assert.Equal(12.34m, lRead.NC_Last_Statement_Balance);
+            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), lRead.NC_Last_Statement_Date);
+            lRead.BankName = "Renamed";
+            Assert.True(lRead.SaveTable());
+            Assert.Equal(1, StandIn.Count("select count(*) from [TWO].NCABR001 where BANKNAME = 'Renamed'"));
+
+            NC_Bank_Details lWalk = new NC_Bank_Details(lConn);
+            List<string> lSeen = new List<string>();
+            for (bool lFound = lWalk.GetFirstTable(); lFound; lFound = lWalk.GetNextTable())
+                lSeen.Add(lWalk.BankID);
+            Assert.Equal(new[] { "BANKA", "BANKB" }, lSeen);
+
+            lRead.DeleteTable();
+            Assert.False(lRead.GetTable());
+            Assert.Equal(gpTableBase.MISSING, lRead.err());
+        }
+
+        [Fact]
+        public void Transaction_RollbackLeavesNothing_CommitKeepsRow()
+        {
+            gpConnection lConn = Connect();
+            lConn.BeginTransaction();
+            NewBank(lConn, "ROLLED", "1");
+            lConn.RollbackTransaction();
+            Assert.Equal(0, StandIn.Count("select count(*) from [TWO].NCABR001"));
+
+            lConn.BeginTransaction();
+            NewBank(lConn, "KEPT", "2");
+            lConn.CommitTransaction();
+            Assert.Equal(1, StandIn.Count("select count(*) from [TWO].NCABR001 where BANKID = 'KEPT'"));
+        }
+
+        [Fact]
+        public void SqlQuery_ParametersUpdateAndCommand()
+        {
+            gpConnection lConn = Connect();
+            NewBank(lConn, "BANK1", "111");
+            NewBank(lConn, "BANK2", "222");
+            SqlConnection lSql = (SqlConnection)lConn.GPCompanyConn;
+
+            ncSqlQuery lQuery = new ncSqlQuery(lSql);
+            lQuery.Add("select BANKID, BNKACTNM from NCABR001 where BNKACTNM = @Account");
+            lQuery.AddParam("@Account", SqlDbType.Char, 21, "222");
+            lQuery.Execute();
+            Assert.Single(lQuery.DataTable.Rows);
+            Assert.Equal("BANK2", lQuery.DataTable.Rows[0]["BANKID"].ToString().Trim());
+
+            lQuery = new ncSqlQuery(lSql);
+            lQuery.Add("select * from NCABR001 where BANKID = @BankID");
+            lQuery.AddParam("@BankID", SqlDbType.Char, "BANK1");
+            lQuery.BuildCommands();
+            lQuery.Execute(true);
+            lQuery.DataTable.Rows[0]["BANKNAME"] = "Updated";
+            lQuery.Update();
+            Assert.Equal(1, StandIn.Count("select count(*) from [TWO].NCABR001 where BANKID = 'BANK1' and BANKNAME = 'Updated'"));
+
+            ncSqlQuery.RunSQLCommand(lSql, "delete from NCABR001 where BANKID = 'BANK2'");
+            Assert.Equal(ConnectionState.Closed, lSql.State);
+            Assert.Equal(1, StandIn.Count("select count(*) from [TWO].NCABR001"));
+            Exception lError = Assert.ThrowsAny<Exception>(() => ncSqlQuery.RunSQLCommand(lSql, "delete from NoSuchTable"));
+            Assert.Contains("Query=delete from NoSuchTable", lError.Message);
+        }
+    }
+}
