@@ -12,16 +12,6 @@ namespace QUAVOVEX.ALDETIX.Tests
             StandIn.Sql("delete from [TWO].NCABR001");
         }
 
-        private static NC_Bank_Details NewBank(gpConnection aConn, string aBankID, string aAccount)
-        {
-            NC_Bank_Details lBank = new NC_Bank_Details(aConn);
-            lBank.BankID = aBankID;
-            lBank.BankAccountNumber = aAccount;
-            lBank.BankName = "Bank " + aBankID;
-            Assert.True(lBank.SaveTable());
-            return lBank;
-        }
-
         [Fact]
         public void InitSQLConnection_SaReadsVersion_OtherLoginIsRefused()
         {
@@ -37,14 +27,15 @@ namespace QUAVOVEX.ALDETIX.Tests
         public void TableRecord_SaveReadUpdateAndMissing()
         {
             gpConnection lConn = StandIn.Connect().m_GPConnection;
-            NewBank(lConn, "BANK1", "11112222");
+            StandIn.NewBank(lConn, "BANK1", "11112222");
 
             NC_Bank_Details lRead = new NC_Bank_Details(lConn);
             lRead.BankID = "BANK1";
             Assert.True(lRead.GetTable());
             Assert.Equal(gpTableBase.OKAY, lRead.err());
             Assert.Equal("11112222", lRead.BankAccountNumber);
-            Assert.Equal(new DateTime(1900, 1, 1), lRead.NC_Last_Statement_Date);
+            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), lRead.NC_Last_Statement_Date);
+            Assert.Equal(12.34m, lRead.NC_Last_Statement_Balance);
 
             lRead.BankName = "Renamed";
             lRead.NC_Virtual_Bank = true;
@@ -71,9 +62,9 @@ namespace QUAVOVEX.ALDETIX.Tests
         public void TableRecord_WalksInKeyOrderAndDeletes()
         {
             gpConnection lConn = StandIn.Connect().m_GPConnection;
-            NewBank(lConn, "BANKC", "3");
-            NewBank(lConn, "BANKA", "1");
-            NewBank(lConn, "BANKB", "2");
+            StandIn.NewBank(lConn, "BANKC", "3");
+            StandIn.NewBank(lConn, "BANKA", "1");
+            StandIn.NewBank(lConn, "BANKB", "2");
 
             NC_Bank_Details lWalk = new NC_Bank_Details(lConn);
             List<string> lSeen = new List<string>();
@@ -102,12 +93,12 @@ namespace QUAVOVEX.ALDETIX.Tests
             gpConnection lConn = StandIn.Connect().m_GPConnection;
 
             lConn.BeginTransaction();
-            NewBank(lConn, "ROLLED", "1");
+            StandIn.NewBank(lConn, "ROLLED", "1");
             lConn.RollbackTransaction();
             Assert.Equal(0, StandIn.Count("select count(*) from [TWO].NCABR001"));
 
             lConn.BeginTransaction();
-            NewBank(lConn, "KEPT", "2");
+            StandIn.NewBank(lConn, "KEPT", "2");
             lConn.CommitTransaction();
             Assert.Equal(1, StandIn.Count("select count(*) from [TWO].NCABR001 where BANKID='KEPT'"));
 
@@ -125,8 +116,8 @@ namespace QUAVOVEX.ALDETIX.Tests
         public void SqlQuery_ParametersAndToList()
         {
             gpConnection lConn = StandIn.Connect().m_GPConnection;
-            NewBank(lConn, "BANK1", "111");
-            NewBank(lConn, "BANK2", "222");
+            StandIn.NewBank(lConn, "BANK1", "111");
+            StandIn.NewBank(lConn, "BANK2", "222");
 
             ncSqlQuery lQuery = lConn.CreateSqlQuery();
             lQuery.Add("select * from [{0}]..NCABR001 where BNKACTNM = @Account or BANKID = @BankIDLonger order by BANKID", "TWO");

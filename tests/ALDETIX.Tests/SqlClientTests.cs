@@ -25,17 +25,6 @@ namespace QUAVOVEX.ALDETIX.Tests
             return gpConnection.Init_SQL(Server, "sa", StandIn.Password, "DYNAMICS", "TWO");
         }
 
-        private static void NewBank(gpConnection aConn, string aBankID, string aAccount)
-        {
-            NC_Bank_Details lBank = new NC_Bank_Details(aConn);
-            lBank.BankID = aBankID;
-            lBank.BankAccountNumber = aAccount;
-            lBank.BankName = "Bank " + aBankID;
-            lBank.NC_Last_Statement_Balance = 12.34m;
-            lBank.NC_Last_Statement_Date = new DateTime(2024, 5, 6, 7, 8, 9);
-            Assert.True(lBank.SaveTable());
-        }
-
         [Fact]
         public void ConnectToDB_RightAndWrongPassword()
         {
@@ -67,8 +56,8 @@ namespace QUAVOVEX.ALDETIX.Tests
         public void TableRecord_SaveReadWalkDelete()
         {
             gpConnection lConn = Connect();
-            NewBank(lConn, "BANKB", "2");
-            NewBank(lConn, "BANKA", "1");
+            StandIn.NewBank(lConn, "BANKB", "2");
+            StandIn.NewBank(lConn, "BANKA", "1");
 
             NC_Bank_Details lRead = new NC_Bank_Details(lConn);
             lRead.BankID = "BANKA";
@@ -96,12 +85,12 @@ namespace QUAVOVEX.ALDETIX.Tests
         {
             gpConnection lConn = Connect();
             lConn.BeginTransaction();
-            NewBank(lConn, "ROLLED", "1");
+            StandIn.NewBank(lConn, "ROLLED", "1");
             lConn.RollbackTransaction();
             Assert.Equal(0, StandIn.Count("select count(*) from [TWO].NCABR001"));
 
             lConn.BeginTransaction();
-            NewBank(lConn, "KEPT", "2");
+            StandIn.NewBank(lConn, "KEPT", "2");
             lConn.CommitTransaction();
             Assert.Equal(1, StandIn.Count("select count(*) from [TWO].NCABR001 where BANKID = 'KEPT'"));
         }
@@ -110,8 +99,8 @@ namespace QUAVOVEX.ALDETIX.Tests
         public void SqlQuery_ParametersUpdateAndCommand()
         {
             gpConnection lConn = Connect();
-            NewBank(lConn, "BANK1", "111");
-            NewBank(lConn, "BANK2", "222");
+            StandIn.NewBank(lConn, "BANK1", "111");
+            StandIn.NewBank(lConn, "BANK2", "222");
             SqlConnection lSql = (SqlConnection)lConn.GPCompanyConn;
 
             ncSqlQuery lQuery = new ncSqlQuery(lSql);

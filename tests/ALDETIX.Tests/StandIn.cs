@@ -38,6 +38,18 @@ namespace QUAVOVEX.ALDETIX.Tests
             return lInterface;
         }
 
+        public static NC_Bank_Details NewBank(gpConnection aConn, string aBankID, string aAccount)
+        {
+            NC_Bank_Details lBank = new NC_Bank_Details(aConn);
+            lBank.BankID = aBankID;
+            lBank.BankAccountNumber = aAccount;
+            lBank.BankName = "Bank " + aBankID;
+            lBank.NC_Last_Statement_Balance = 12.34m;
+            lBank.NC_Last_Statement_Date = new DateTime(2024, 5, 6, 7, 8, 9);
+            Assert.True(lBank.SaveTable());
+            return lBank;
+        }
+
         public static void Sql(params string[] aStatements)
         {
             using (OdbcConnection lConn = new OdbcConnection("DSN=" + Dsn + ";uid=sa;pwd=" + Password))
