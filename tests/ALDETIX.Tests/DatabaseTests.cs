@@ -91,17 +91,7 @@ namespace QUAVOVEX.ALDETIX.Tests
         public void Transaction_RollbackLeavesNothing_CommitKeepsRow()
         {
             gpConnection lConn = StandIn.Connect().m_GPConnection;
-
-            lConn.BeginTransaction();
-            StandIn.NewBank(lConn, "ROLLED", "1");
-            lConn.RollbackTransaction();
-            Assert.Equal(0, StandIn.Count("select count(*) from [TWO].NCABR001"));
-
-            lConn.BeginTransaction();
-            StandIn.NewBank(lConn, "KEPT", "2");
-            lConn.CommitTransaction();
-            Assert.Equal(1, StandIn.Count("select count(*) from [TWO].NCABR001 where BANKID='KEPT'"));
-
+            StandIn.CheckRollbackAndCommit(lConn);
             Assert.Throws<NotSupportedException>(() => lConn.CommitTransaction());
         }
 

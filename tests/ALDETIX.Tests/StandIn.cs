@@ -50,6 +50,22 @@ namespace QUAVOVEX.ALDETIX.Tests
             return lBank;
         }
 
+        /// <summary>
+        /// A record saved inside a rolled back transaction is gone; one inside a committed one stays.
+        /// </summary>
+        public static void CheckRollbackAndCommit(gpConnection aConn)
+        {
+            aConn.BeginTransaction();
+            NewBank(aConn, "ROLLED", "1");
+            aConn.RollbackTransaction();
+            Assert.Equal(0, Count("select count(*) from [TWO].NCABR001"));
+
+            aConn.BeginTransaction();
+            NewBank(aConn, "KEPT", "2");
+            aConn.CommitTransaction();
+            Assert.Equal(1, Count("select count(*) from [TWO].NCABR001 where BANKID = 'KEPT'"));
+        }
+
         public static void Sql(params string[] aStatements)
         {
             using (OdbcConnection lConn = new OdbcConnection("DSN=" + Dsn + ";uid=sa;pwd=" + Password))
