@@ -152,7 +152,7 @@ def column_info(field):
         return bytes([0x6F, 8]), write_datetime
     if kind in (FIELD_TYPE.FLOAT, FIELD_TYPE.DOUBLE):
         return bytes([0x6D, 8]), lambda v: bytes([8]) + struct.pack('<d', float(v))
-    binary = field.charsetnr == 63 and kind not in (FIELD_TYPE.NULL,)
+    binary = field.charsetnr == 63 and kind != FIELD_TYPE.NULL
     if binary:
         return bytes([0xA5]) + struct.pack('<H', 8000), lambda v: struct.pack('<H', len(v)) + bytes(v)
     if kind in (FIELD_TYPE.TINY_BLOB, FIELD_TYPE.MEDIUM_BLOB, FIELD_TYPE.LONG_BLOB, FIELD_TYPE.BLOB, FIELD_TYPE.JSON):
