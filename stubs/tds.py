@@ -312,17 +312,33 @@ class Session(socketserver.BaseRequestHandler):
 
     # --- statements ----------------------------------------------------------------------
     def run(self, sql, done_kind):
-        """Runs one batch; SET options around it switch schema-only and browse (key information)."""
+        """Runs one batch; the SET options before its statement switch schema-only and browse (key information)
+        for it, those after it are applied once it has run."""
+        after = []
         while True:
-            match = re.match(r'\s*SET\s+(\w+)\s+(ON|OFF)\s*;?', sql, re.I) or re.search(r';?\s*SET\s+(\w+)\s+(ON|OFF)\s*;?\s*$', sql, re.I)
+            match = re.search(r';?\s*SET\s+(\w+)\s+(ON|OFF)\s*;?\s*$', sql, re.I)
             if not match:
                 break
-            option, on = match.group(1).upper(), match.group(2).upper() == 'ON'
-            if option == 'FMTONLY':
-                self.fmtonly = on
-            elif option == 'NO_BROWSETABLE':
-                self.browse = on
-            sql = sql[:match.start()] + sql[match.end():]
+            after.insert(0, match.groups())
+            sql = sql[:match.start()]
+        while True:
+            match = re.match(r'\s*SET\s+(\w+)\s+(ON|OFF)\s*;?', sql, re.I)
+            if not match:
+                break
+            self.set_option(*match.groups())
+            sql = sql[match.end():]
+        out = self.statement(sql, done_kind)
+        for option in after:
+            self.set_option(*option)
+        return out
+
+    def set_option(self, option, on):
+        if option.upper() == 'FMTONLY':
+            self.fmtonly = on.upper() == 'ON'
+        elif option.upper() == 'NO_BROWSETABLE':
+            self.browse = on.upper() == 'ON'
+
+    def statement(self, sql, done_kind):
         if not sql.strip():
             return token_done(done_kind, DONE_MORE)
         sql = rewrite(sql.encode()).decode()

@@ -19,6 +19,7 @@ namespace QUAVOVEX.ALDETIX.Tests
             Assert.Equal(180001, lInterface.m_GPConnection.GPVersion);
             Assert.Equal("TWO", lInterface.m_GPConnection.GPCompanyDB);
             Assert.True(lInterface.m_GPConnection.IsODBC);
+            Assert.Equal("Hello", lInterface.Hello());
 
             Assert.ThrowsAny<Exception>(() => new ALDETIX_DexInterface3().InitSQLConnection(StandIn.Dsn, "gpuser", StandIn.Password, "DYNAMICS", "TWO"));
         }

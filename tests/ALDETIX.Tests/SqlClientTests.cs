@@ -102,8 +102,7 @@ namespace QUAVOVEX.ALDETIX.Tests
             Assert.Equal("BANK2", lQuery.DataTable.Rows[0]["BANKID"].ToString().Trim());
 
             lQuery = new ncSqlQuery(lSql);
-            lQuery.Add("select * from NCABR001 where BANKID = @BankID");
-            lQuery.AddParam("@BankID", SqlDbType.Char, "BANK1");
+            lQuery.Add("select * from NCABR001 where BANKID = 'BANK1'");
             lQuery.BuildCommands();
             lQuery.Execute(true);
             lQuery.DataTable.Rows[0]["BANKNAME"] = "Updated";
