@@ -4,9 +4,10 @@ using System.Data;
 namespace QUAVOVEX.ALDETIX
 {
     /// <summary>
-    /// The SQL name is NCABR001, the same table name used by NC_Bank_Details.
+    /// The SQL name is the import table's own, NC_Import_TEMP; ImportStatements points
+    /// m_SQLTableName at the import table that GP's front end passes in.
     /// </summary>
-    [gpTableAttrib(SQLName = "NCABR001")]
+    [gpTableAttrib(SQLName = "NC_Import_TEMP")]
     public class NC_Import_TEMP: gpTableBase
     {
         /// <summary>
@@ -80,40 +81,40 @@ namespace QUAVOVEX.ALDETIX
         [gpFieldAttrib("NC_String_80_2", SqlDbType.Char)]
         public string NCString80_2;
         /// <summary>
-        /// These generic slots are declared as SmallInt in the attribute but held as string
-        /// members. Their SQL names state a width, such as 10, 30 or LongInt.
+        /// These generic slots are held as string members. Their SQL names state a width, such as
+        /// 10 or 30 characters (Char), or LongInt (Int).
         /// </summary>
-        [gpFieldAttrib("NC_String_10_1", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_String_10_1", SqlDbType.Char)]
         public string NCString10_1;
-        [gpFieldAttrib("NC_String_10_2", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_String_10_2", SqlDbType.Char)]
         public string NCString10_2;
-        [gpFieldAttrib("NC_String_10_3", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_String_10_3", SqlDbType.Char)]
         public string NCString10_3;
-        [gpFieldAttrib("NC_String_10_4", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_String_10_4", SqlDbType.Char)]
         public string NCString10_4;
-        [gpFieldAttrib("NC_String_30_1", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_String_30_1", SqlDbType.Char)]
         public string NCString30_1;
-        [gpFieldAttrib("NC_String_30_2", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_String_30_2", SqlDbType.Char)]
         public string NCString30_2;
-        [gpFieldAttrib("NC_String_30_3", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_String_30_3", SqlDbType.Char)]
         public string NCString30_3;
-        [gpFieldAttrib("NC_String_30_4", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_String_30_4", SqlDbType.Char)]
         public string NCString30_4;
-        [gpFieldAttrib("NC_String_30_5", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_String_30_5", SqlDbType.Char)]
         public string NCString30_5;
-        [gpFieldAttrib("NC_String_30_6", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_String_30_6", SqlDbType.Char)]
         public string NCString30_6;
-        [gpFieldAttrib("NC_LongInt_1", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_LongInt_1", SqlDbType.Int)]
         public string NCLongInt_1;
-        [gpFieldAttrib("NC_LongInt_2", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_LongInt_2", SqlDbType.Int)]
         public string NCLongInt_2;
-        [gpFieldAttrib("NC_LongInt_3", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_LongInt_3", SqlDbType.Int)]
         public string NCLongInt_3;
-        [gpFieldAttrib("NC_LongInt_4", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_LongInt_4", SqlDbType.Int)]
         public string NCLongInt_4;
-        [gpFieldAttrib("NC_LongInt_5", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_LongInt_5", SqlDbType.Int)]
         public string NCLongInt_5;
-        [gpFieldAttrib("NC_LongInt_6", SqlDbType.SmallInt)]
+        [gpFieldAttrib("NC_LongInt_6", SqlDbType.Int)]
         public string NCLongInt_6;
         /// <summary>
         /// This holds both the account index and its formatted number string, ACTNUMST.

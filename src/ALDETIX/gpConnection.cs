@@ -156,11 +156,17 @@ namespace QUAVOVEX.ALDETIX
                 throw new NotSupportedException();
             }
 
-            this.m_SQLTransaction.Commit();
-            // The transaction is cleared before Close, so CreateSqlQuery stops attaching it.
-            this.m_SQLTransaction = null;
-            // The connection is closed after commit and is not left open.
-            this.GPCompanyConn.Close();
+            try
+            {
+                this.m_SQLTransaction.Commit();
+            }
+            finally
+            {
+                // The transaction is cleared before Close, so CreateSqlQuery stops attaching it.
+                this.m_SQLTransaction = null;
+                // The connection is closed after commit, or after a failed commit, and is not left open.
+                this.GPCompanyConn.Close();
+            }
         }
 
         public void RollbackTransaction()
@@ -170,10 +176,16 @@ namespace QUAVOVEX.ALDETIX
                 throw new NotSupportedException();
             }
 
-            this.m_SQLTransaction.Rollback();
-            this.m_SQLTransaction = null;
-            // Rollback also closes the connection that BeginTransaction opened.
-            this.GPCompanyConn.Close();
+            try
+            {
+                this.m_SQLTransaction.Rollback();
+            }
+            finally
+            {
+                this.m_SQLTransaction = null;
+                // Rollback also closes the connection that BeginTransaction opened, even when it fails.
+                this.GPCompanyConn.Close();
+            }
         }
 
         #endregion SQL Transaction

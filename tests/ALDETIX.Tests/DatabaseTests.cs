@@ -53,6 +53,16 @@ namespace QUAVOVEX.ALDETIX.Tests
             Assert.NotSame(lAgain, lClone);
             Assert.Equal("Renamed", lClone.BankName);
 
+            StandIn.Sql("delete from tempdb.NC_Import_TEMP where BANKID = 'LINE1'");
+            NC_Import_TEMP lLine = new NC_Import_TEMP(lConn);
+            lLine.BankID = "LINE1";
+            lLine.BL_Narration = "Staged";
+            Assert.True(lLine.SaveTable());
+            NC_Import_TEMP lLineRead = new NC_Import_TEMP(lConn);
+            lLineRead.BankID = "LINE1";
+            Assert.True(lLineRead.GetTable());
+            Assert.Equal("Staged", lLineRead.Clone().BL_Narration);
+
             NC_Bank_Details lMissing = new NC_Bank_Details(lConn);
             lMissing.BankID = "NOSUCHBANK";
             Assert.False(lMissing.GetTable());
