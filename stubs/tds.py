@@ -358,7 +358,9 @@ class Session(socketserver.BaseRequestHandler):
                     if not cursor.nextset():
                         break
         except pymysql.MySQLError as e:
-            out += token_error(str(e.args[-1]), 50000 + (e.args[0] if isinstance(e.args[0], int) else 0)) + token_done(done_kind, DONE_MORE | DONE_ERROR)
+            code = e.args[0] if isinstance(e.args[0], int) else 0
+            # A denied right is class 14, as SQL Server's permission errors are; any other error is 16.
+            out += token_error(str(e.args[-1]), 50000 + code, 14 if code in (1044, 1142, 1143) else 16) + token_done(done_kind, DONE_MORE | DONE_ERROR)
         return out
 
     def result(self, cursor):

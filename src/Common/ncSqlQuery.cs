@@ -488,6 +488,10 @@ namespace QUAVOVEX.Common
                         {
                             throw new System.Exception(SQLEx.Message + " Query=" + SQLCommand);
                         }
+                        if (lRetryCount == 0)
+                        {
+                            throw SQLEx;
+                        }
                     }
                     catch (OdbcException ex)
                     {
@@ -576,8 +580,8 @@ namespace QUAVOVEX.Common
                         if (aRow[lRowCol] != System.DBNull.Value)
                         {
                             // Tinyint columns come back as byte, so they are widened to int for
-                            // int properties.
-                            if (aRow[lRowCol].GetType() == typeof(byte))
+                            // int properties; a byte property takes the byte as it is.
+                            if (aRow[lRowCol].GetType() == typeof(byte) && lObjProp.PropertyType != typeof(byte))
                             {
                                 lObjProp.SetValue(aObj, Convert.ToInt32(aRow[lRowCol]), null);
                             }

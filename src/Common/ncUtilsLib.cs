@@ -135,9 +135,8 @@ namespace QUAVOVEX.Common
 
             aException = null;
             SQLConnection = null;
-            // Values are concatenated without quoting, so a password or name that contains ';'
-            // changes the connection string.
-            ConnectionStr = "server=" + ServerName + "; uid=" + UserID + "; pwd=" + Password + "; database=" + Database;
+            // The builder quotes each value, so a password or name that contains ';' stays one value.
+            ConnectionStr = GetConnectionStr(ServerName, UserID, Password, Database, false);
             FirstSQLConnection = new SqlConnection(ConnectionStr);
             try
             {
@@ -216,7 +215,7 @@ namespace QUAVOVEX.Common
             {
                 return "data source=" + ServerName + "; Persist Security Info=False;Integrated Security=SSPI; initial catalog=" + Database;
             }
-            return "data source=" + ServerName + "; user id=" + UserID + "; password=" + Password + "; initial catalog=" + Database;
+            return new SqlConnectionStringBuilder { DataSource = ServerName, UserID = UserID, Password = Password, InitialCatalog = Database }.ConnectionString;
         }
         /// <summary>
         /// Doubles single quotes for use inside a quoted T-SQL literal, for example O'Brien becomes
@@ -232,7 +231,7 @@ namespace QUAVOVEX.Common
         /// </summary>
         public static string SQLDateTime(System.DateTime SQLDateTime)
         {
-           return SQLDateTime.ToString("yyyyMMdd" + " " + "HH:mm:ss");
+           return SQLDateTime.ToString("yyyyMMdd" + " " + "HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
         }
         
         /// <summary>
@@ -250,9 +249,7 @@ namespace QUAVOVEX.Common
            NotFinished = Finished;
            if (NextNumber == "" || NextNumber.Substring(NextNumber.Length - 1, 1).CompareTo("0") < 0)
               return false;
-           // The loop stops at index 0, so the first character never changes: "99" becomes "90",
-           // not "100".
-           while (NextNumber[Index] >= '0' && (NextNumber[Index] <= '9' && (Index > 0 && NotFinished != false)))
+           while (Index >= 0 && NotFinished != false && NextNumber[Index] >= '0' && NextNumber[Index] <= '9')
            {
               NotFinished = false;
               switch (NextNumber[Index])
@@ -291,6 +288,9 @@ namespace QUAVOVEX.Common
               }
               Index -= 1;
            }
+           // A carry out of the leading digit adds a digit, so "99" becomes "100" and "A9" "A10".
+           if (NotFinished && NewString != "")
+              NewString = "1" + NewString;
            // The untouched prefix, up to and including Index, is kept in front of the incremented
            // digits.
            NewString = NextNumber.Substring(0, Index + 1) + NewString;
@@ -452,24 +452,23 @@ namespace QUAVOVEX.Common
 
         /// <summary>
         /// Expects the form "M.mm" with an optional one or two letter build suffix, for example
-        /// "3.05b" gives 3*10000 + 5*100 + 2 = 30502. Only the first character is read as the major
-        /// part, so "10.00" does not parse as 10.
+        /// "3.05b" gives 3*10000 + 5*100 + 2 = 30502. The major part is everything before the point,
+        /// so "10.00" gives 100000.
         /// </summary>
         public static int MakeVersionNumber(string VersionString)
         {
             // Split number into Major and Minor
             // First part is Major
             var PointPos = VersionString.IndexOf(".");
-            var Major = int.Parse(VersionString.Substring(0, 1));
+            var Major = int.Parse(VersionString.Substring(0, PointPos));
             // Minor is 2 chars after '.'
             var Minor = int.Parse(VersionString.Substring(PointPos + 1, 2));
             // Build part
             var Build = 0;
-            // The length tests assume a single-digit major part, so the suffix starts at PointPos
-            // + 3.
-            if (VersionString.Length > 4)
+            // The suffix starts at PointPos + 3, after the two minor digits.
+            if (VersionString.Length > PointPos + 3)
                 Build = Build + VersionString[PointPos + 3] - 'a' + 1;
-            if (VersionString.Length > 5) // if more than 1 char used for build version
+            if (VersionString.Length > PointPos + 4) // if more than 1 char used for build version
                 Build = Build + VersionString[PointPos + 4] - 'a' + 1;
             // Convert to comparable number
             return Major * 10000 + Minor * 100 + Build;
@@ -659,13 +658,14 @@ namespace QUAVOVEX.Common
         {
             
             ErrorMessage = "";
-            // Line breaks become <br> even when aSendAsHTML is false.
-            string BodyStr = Body.Replace("\r\n", "<br>");   // Format is lost when HTML IS TRUE
+            // Line breaks become <br> in an HTML mail only; a plain-text mail keeps them.
+            string BodyStr = aSendAsHTML ? Body.Replace("\r\n", "<br>") : Body;   // Format is lost when HTML IS TRUE
             string[] ToAddresses = ToEMailAddress.Split(';');
             string[] ccAddresses = ccEMailAddresses.Split(';');
             string[] BccAddresses = BccEmailAddresses.Split(';');
 
-            System.Net.Mail.MailMessage aMail = new System.Net.Mail.MailMessage();
+            // Disposing the message also disposes its attachment and the attachment's stream.
+            using System.Net.Mail.MailMessage aMail = new System.Net.Mail.MailMessage();
             aMail.From = new System.Net.Mail.MailAddress(FromEMailAddress);
 
             for (int i = 0; i < ToAddresses.Length; i++)
@@ -697,7 +697,7 @@ namespace QUAVOVEX.Common
 
             try
             {
-                System.Net.Mail.SmtpClient aSMTPClient = new System.Net.Mail.SmtpClient(aSMTPServerName);
+                using System.Net.Mail.SmtpClient aSMTPClient = new System.Net.Mail.SmtpClient(aSMTPServerName);
 
                 if (aSMTPUseCredentials)
                 {
@@ -743,10 +743,9 @@ namespace QUAVOVEX.Common
                 if (memberAttribs != null && memberAttribs.Length > 0)
                     continue;
 
-                // The business object's property is read even if it has no getter, which would
-                // throw.
+                // A business object property with no getter, or an indexer, is not read.
                 PropertyInfo aBusObjProperty = aBusObject.GetType().GetProperty(aViewModelProps[i].Name);
-                if (aBusObjProperty != (PropertyInfo)null)
+                if (aBusObjProperty != (PropertyInfo)null && aBusObjProperty.CanRead && aBusObjProperty.GetIndexParameters().Length == 0)
                 {
                     object srcValue = aBusObjProperty.GetValue(aBusObject, null);
                     aViewModelProps[i].SetValue(aViewModel, srcValue, null);
@@ -802,8 +801,9 @@ namespace QUAVOVEX.Common
                         continue;
                 if (!aDestProp.CanWrite)
                     continue;
-                // GetSetMethod returns public setters only; CanWrite was checked, but a non-public
-                // setter would make this null.
+                // GetSetMethod returns public setters only, so a non-public setter is skipped.
+                if (aDestProp.GetSetMethod() == null)
+                    continue;
                 if ((aDestProp.GetSetMethod().Attributes & MethodAttributes.Static) != 0)
                     continue;
                 // Check for Assignment Compatibility
@@ -920,8 +920,12 @@ namespace QUAVOVEX.Common
         {
             m_Collection = new Dictionary<string, string> { };
             string readerName = reader.Name;
+            // An empty collection is one self-closing element, which is read past here.
             if (reader.IsEmptyElement)
+            {
+                reader.Read();
                 return;
+            }
 
             //read the xml element and parse the xml.
             //this case the child element root.  

@@ -18,6 +18,12 @@ namespace QUAVOVEX.ALDETIX.Tests
             string lText = "INV0099";
             Assert.True(ncUtilsLib.IncrementString(ref lText));
             Assert.Equal("INV0100", lText);
+            string lNines = "99";
+            Assert.True(ncUtilsLib.IncrementString(ref lNines));
+            Assert.Equal("100", lNines);
+            string lDigit = "5";
+            Assert.True(ncUtilsLib.IncrementString(ref lDigit));
+            Assert.Equal("6", lDigit);
             string lEmpty = "";
             Assert.False(ncUtilsLib.IncrementString(ref lEmpty));
             string lSymbol = "INV-";
@@ -95,8 +101,8 @@ namespace QUAVOVEX.ALDETIX.Tests
         {
             Assert.Equal("O''Brien", ncUtilsLib.SQLSafe("O'Brien"));
             Assert.Equal("20240131 14:05:09", ncUtilsLib.SQLDateTime(new DateTime(2024, 1, 31, 14, 5, 9, 789)));
-            Assert.Equal("data source=srv; user id=sa; password=pw; initial catalog=TWO",
-                         ncUtilsLib.GetConnectionStr("srv", "sa", "pw", "TWO", false));
+            var lBuilt = new System.Data.SqlClient.SqlConnectionStringBuilder(ncUtilsLib.GetConnectionStr("srv", "sa", "p;w", "TWO", false));
+            Assert.Equal(new[] { "srv", "sa", "p;w", "TWO" }, new[] { lBuilt.DataSource, lBuilt.UserID, lBuilt.Password, lBuilt.InitialCatalog });
             Assert.Equal("data source=srv; Persist Security Info=False;Integrated Security=SSPI; initial catalog=TWO",
                          ncUtilsLib.GetConnectionStr("srv", "sa", "pw", "TWO", true));
         }
@@ -178,6 +184,9 @@ namespace QUAVOVEX.ALDETIX.Tests
             ncUtilsLib.CopyProperties(new BusObj { Code = "C3", Amount = 9 }, lTarget);
             Assert.Equal("C3", lTarget.Code);
             Assert.Equal(7, lTarget.Amount);
+            Plugin lPlugin = new Plugin();
+            ncUtilsLib.CopyProperties(new Plugin { Name = "p1" }, lPlugin);
+            Assert.Equal("p1", lPlugin.Name);
             Assert.Throws<Exception>(() => ncUtilsLib.CopyProperties(null, lTarget));
             Assert.Throws<Exception>(() => ncUtilsLib.CopyProperties(lBus, null));
         }
@@ -210,6 +219,10 @@ namespace QUAVOVEX.ALDETIX.Tests
             Assert.Equal(new Dictionary<string, string> { { "Server", "gp02" }, { "Company", "TWO" } }, lBack.Collection);
             ncNameValueCollection lEmpty = (ncNameValueCollection)lSerializer.Deserialize(new StringReader("<ncNameValueCollection />"));
             Assert.Empty(lEmpty.Collection);
+            XmlReader lReader = XmlReader.Create(new StringReader("<list><ncNameValueCollection /><next /></list>"));
+            lReader.ReadToFollowing("ncNameValueCollection");
+            ((IXmlSerializable)new ncNameValueCollection()).ReadXml(lReader);
+            Assert.Equal("next", lReader.Name);
         }
 
         [Fact]

@@ -111,6 +111,7 @@ namespace QUAVOVEX.ALDETIX.Tests
             public string BANKID { get; set; }
             public string BNKACTNM { get; set; }
             public string Name { get; set; }
+            public byte Flag { get; set; }
         }
 
         [Fact]
@@ -137,6 +138,13 @@ namespace QUAVOVEX.ALDETIX.Tests
             Assert.Single(lMapped);
             Assert.Equal("Bank BANK2", lMapped[0].Name);
             Assert.Null(lMapped[0].BNKACTNM);
+
+            System.Data.DataTable lTinyInt = new System.Data.DataTable();
+            lTinyInt.Columns.Add("Flag", typeof(byte));
+            lTinyInt.Rows.Add((byte)3);
+            BankRow lFlagged = new BankRow();
+            ncSqlQuery.RowToObject(lTinyInt.Rows[0], lFlagged, new string[0]);
+            Assert.Equal(3, lFlagged.Flag);
         }
     }
 }

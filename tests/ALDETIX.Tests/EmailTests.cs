@@ -25,7 +25,7 @@ namespace QUAVOVEX.ALDETIX.Tests
             byte[] lPdf = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 test order");
             Assert.True(ncUtilsLib.SendEmail("127.0.0.1", false, "", "", "", "buyer@fabrikam.test",
                 "vendor@contoso.test;;sales@contoso.test", "cc@fabrikam.test;", "", lSubject,
-                "Line one\r\nLine two", lPdf, false, out string lError), lError);
+                "Line one\r\nLine two", lPdf, true, out string lError), lError);
 
             string lMessage = Received(lSubject);
             Assert.Contains("vendor@contoso.test", lMessage);

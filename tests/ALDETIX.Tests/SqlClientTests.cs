@@ -14,10 +14,14 @@ namespace QUAVOVEX.ALDETIX.Tests
     public class SqlClientTests
     {
         private const string Server = "127.0.0.1";
+        // A login with read rights only, whose password holds a connection string separator.
+        private const string Reader = "reader", ReaderPassword = "read;only";
 
         public SqlClientTests()
         {
-            StandIn.Sql("delete from [TWO].NCABR001");
+            StandIn.Sql("delete from [TWO].NCABR001",
+                        "create user if not exists 'reader'@'%' identified by '" + ReaderPassword + "'",
+                        "grant select on [TWO].* to 'reader'@'%'", "grant select on [DYNAMICS].* to 'reader'@'%'");
         }
 
         private static gpConnection Connect()
@@ -33,6 +37,7 @@ namespace QUAVOVEX.ALDETIX.Tests
             Assert.False(ncUtilsLib.ConnectToDB(Server, "sa", "wrong", "TWO", out lConn, out lError));
             Assert.Null(lConn);
             Assert.Contains("Access denied", lError);
+            Assert.True(ncUtilsLib.ConnectToDB(Server, Reader, ReaderPassword, "TWO", out lConn, out lError), lError);
 
             Assert.True(ncUtilsLib.ConnectToDB(ncUtilsLib.GetConnectionStr(Server, "sa", StandIn.Password, "TWO", false), out lConn, out lError), lError);
             Assert.False(ncUtilsLib.ConnectToDB(ncUtilsLib.GetConnectionStr(Server, "sa", "wrong", "TWO", false), out lConn, out lError));
@@ -45,6 +50,7 @@ namespace QUAVOVEX.ALDETIX.Tests
             gpConnection lConn = Connect();
             Assert.Equal(180001, lConn.GPVersion);
             Assert.False(lConn.IsODBC);
+            Assert.Equal(180001, gpConnection.Init_SQL(Server, Reader, ReaderPassword, "DYNAMICS", "TWO").GPVersion);
 
             gpConnection lFromConn = gpConnection.Init(new SqlConnection(ncUtilsLib.GetConnectionStr(Server, "sa", StandIn.Password, "THREE", false)));
             Assert.Equal("DYNAMICS", lFromConn.GPSystemDB);
@@ -114,6 +120,8 @@ namespace QUAVOVEX.ALDETIX.Tests
             Assert.Equal(1, StandIn.Count("select count(*) from [TWO].NCABR001"));
             Exception lError = Assert.ThrowsAny<Exception>(() => ncSqlQuery.RunSQLCommand(lSql, "delete from NoSuchTable"));
             Assert.Contains("Query=delete from NoSuchTable", lError.Message);
+            SqlConnection lReadOnly = (SqlConnection)gpConnection.Init_SQL(Server, Reader, ReaderPassword, "DYNAMICS", "TWO").GPCompanyConn;
+            Assert.Throws<SqlException>(() => ncSqlQuery.RunSQLCommand(lReadOnly, "delete from NCABR001"));
         }
     }
 }

@@ -65,8 +65,9 @@ namespace QUAVOVEX.Platform.Common.SDModel
             }
 
             // GetResponse throws a WebException for error statuses, so the check below only
-            // catches other non-200 success codes such as 201 or 204.
-            HttpWebResponse lResp = (HttpWebResponse)lReq.GetResponse();
+            // catches other non-200 success codes such as 201 or 204. The response is disposed on
+            // every way out, so its connection goes back to the pool.
+            using HttpWebResponse lResp = (HttpWebResponse)lReq.GetResponse();
             HttpStatusCode status = lResp.StatusCode;
 
             if (status != HttpStatusCode.OK)
