@@ -518,16 +518,16 @@ namespace QUAVOVEX.ALDETIX
         FieldInfo[] allFields = GetType().GetFields();
         // The insert writes every annotated field with no version filter. The column list and the
         // value list are built in the same field order, so they pair up.
-        List<string> l_SQLNamesWithUselss = new List<string>();
+        List<string> l_SQLNames = new List<string>();
         for (int i = 0; i < allFields.Length; i++)
         {
           gpFieldAttrib l_FieldAttrib = (gpFieldAttrib)allFields[i].GetCustomAttribute(typeof(gpFieldAttrib));
           if (l_FieldAttrib != null)
           {
-            l_SQLNamesWithUselss.Add(l_FieldAttrib.SQLName);
+            l_SQLNames.Add(l_FieldAttrib.SQLName);
           }
         }
-        l_Query.Add(string.Join(",", l_SQLNamesWithUselss));
+        l_Query.Add(string.Join(",", l_SQLNames));
         l_Query.Add(")");
         l_Query.Add("values (");
         List<string> l_SQLParams = new List<string>();
@@ -646,13 +646,13 @@ namespace QUAVOVEX.ALDETIX
     {
       aString = new String('Z', 250);
     }
-    public static void Fill(ref decimal aString)
+    public static void Fill(ref decimal aDecimal)
     {
-      aString = decimal.MaxValue;
+      aDecimal = decimal.MaxValue;
     }
-    public static void Fill(ref int aString)
+    public static void Fill(ref int aInt)
     {
-      aString = int.MaxValue;
+      aInt = int.MaxValue;
     }
   }
 }

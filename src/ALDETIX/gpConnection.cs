@@ -81,24 +81,24 @@ namespace QUAVOVEX.ALDETIX
             }
 
             // The value is trimmed because Char columns come back padded with spaces.
-            string lDB = lQ.DataTable.Rows[0]["DBNAME"].ToString().Trim();
+            string lSystemDB = lQ.DataTable.Rows[0]["DBNAME"].ToString().Trim();
 
-            ncSqlQuery Q2 = new ncSqlQuery(aSqlConnection);
+            ncSqlQuery lDBNameQ = new ncSqlQuery(aSqlConnection);
 
-            Q2.Add("select DB_NAME()");
-            Q2.Execute();
+            lDBNameQ.Add("select DB_NAME()");
+            lDBNameQ.Execute();
 
-            if (Q2.DataTable.Rows.Count == 0)
+            if (lDBNameQ.DataTable.Rows.Count == 0)
             {
                 throw new Exception("No record found in SY00100");
             }
 
-            string lDB2 = Q2.DataTable.Rows[0][0].ToString().Trim();
+            string lCompanyDB = lDBNameQ.DataTable.Rows[0][0].ToString().Trim();
 
             gpConnection lGPConn = new gpConnection();
             lGPConn.IsODBC = false;
-            lGPConn.GPSystemDB = lDB;
-            lGPConn.GPCompanyDB = lDB2;
+            lGPConn.GPSystemDB = lSystemDB;
+            lGPConn.GPCompanyDB = lCompanyDB;
             lGPConn.GPCompanyConn = aSqlConnection;
 
             lGPConn.GetGPVersionAndModules();

@@ -430,10 +430,10 @@ namespace QUAVOVEX.Common
         /// </summary>
         public static void RunSQLCommand(System.Data.SqlClient.SqlConnection aSQLConnection, System.Data.SqlClient.SqlTransaction aSQLTrans, string SQLCommand)
         {
-            bool lShouldCloseex = false;
+            bool lShouldClose = false;
             if (aSQLConnection.State == ConnectionState.Closed)
             {
-                lShouldCloseex = true;
+                lShouldClose = true;
             }
             try
             {
@@ -460,7 +460,7 @@ namespace QUAVOVEX.Common
                         lSQLCommand.ExecuteNonQuery();
 
                         // The finally below closes again; closing twice is allowed.
-                        if (lShouldCloseex)
+                        if (lShouldClose)
                         {
                             aSQLConnection.Close();
                         }
@@ -509,7 +509,7 @@ namespace QUAVOVEX.Common
             }
             finally
             {
-                if (lShouldCloseex)
+                if (lShouldClose)
                 {
                     aSQLConnection.Close();
                 }
@@ -623,7 +623,7 @@ namespace QUAVOVEX.Common
                 }
                 if (aRow[lRowColStr] != System.DBNull.Value)
                 {
-                    object lbjData = null;
+                    object lObjData = null;
                     Type lType = null;
                     if (lObjProp != null)
                     {
@@ -635,39 +635,39 @@ namespace QUAVOVEX.Common
                     }
                     if (lType == System.Type.GetType("System.Int32"))
                     {
-                        lbjData = Convert.ToInt32(aRow[lRowColStr]);
+                        lObjData = Convert.ToInt32(aRow[lRowColStr]);
                     }
                     else if (lType == System.Type.GetType("System.UInt32"))
                     {
                         // A uint comes from a binary column read little-endian: bytes 01 00 00 00
                         // give 1. The column must be at least 4 bytes long.
                         byte[] lbData = (byte[])aRow[lRowColStr];
-                        lbjData = ((uint)lbData[3] << 24)
+                        lObjData = ((uint)lbData[3] << 24)
                               + ((uint)lbData[2] << 16)
                               + ((uint)lbData[1] << 8)
                               + lbData[0];
                     }
                     else if (lType == System.Type.GetType("System.String"))
                     {
-                        lbjData = aRow[lRowColStr].ToString().Trim();
+                        lObjData = aRow[lRowColStr].ToString().Trim();
                     }
                     else if (lType == System.Type.GetType("System.Boolean"))
                     {
                         // Only a value of exactly 1 maps to true; any other number maps to false.
-                        lbjData = Convert.ToInt32(aRow[lRowColStr]) == 1;
+                        lObjData = Convert.ToInt32(aRow[lRowColStr]) == 1;
                     }
                     else
                     {
-                        lbjData = aRow[lRowColStr];
+                        lObjData = aRow[lRowColStr];
                     }
 
                     if (lObjProp != null)
                     {
-                        lObjProp.SetValue(aObj, lbjData, null);
+                        lObjProp.SetValue(aObj, lObjData, null);
                     }
                     else if (lObjField != null)
                     {
-                        lObjField.SetValue(aObj, lbjData);
+                        lObjField.SetValue(aObj, lObjData);
                     }
                 }
             }

@@ -26,10 +26,10 @@ namespace QUAVOVEX.Common
         /// </summary>
         public static XmlNode XMLAppendChildNode(XmlDocument XMLDocument, XmlNode ParentNode, string NodeName, string NamespaceStr)
         {
-            XmlNode FirstChild;
+            XmlNode NewChild;
 
-            FirstChild = XMLDocument.CreateNode(XmlNodeType.Element, NodeName, NamespaceStr);
-            return ParentNode.AppendChild(FirstChild);
+            NewChild = XMLDocument.CreateNode(XmlNodeType.Element, NodeName, NamespaceStr);
+            return ParentNode.AppendChild(NewChild);
         }
         /// <summary>
         /// The new element has no namespace; NodeText is stored as a text child, so XML special
@@ -37,13 +37,13 @@ namespace QUAVOVEX.Common
         /// </summary>
         public static XmlNode XMLAppendChildTextNode(XmlDocument XMLDocument, XmlNode ParentNode, string NodeName, string NodeText)
         {
-            XmlNode FirstChild;
-            XmlText FirstChildText;
+            XmlNode NewChild;
+            XmlText NewChildText;
 
-            FirstChild = XMLDocument.CreateNode(XmlNodeType.Element, NodeName, "");
-            FirstChildText = XMLDocument.CreateTextNode(NodeText);
-            FirstChild.AppendChild(FirstChildText);
-            return ParentNode.AppendChild(FirstChild);
+            NewChild = XMLDocument.CreateNode(XmlNodeType.Element, NodeName, "");
+            NewChildText = XMLDocument.CreateTextNode(NodeText);
+            NewChild.AppendChild(NewChildText);
+            return ParentNode.AppendChild(NewChild);
         }
         /// <summary>
         /// Only direct children are searched, by qualified name, and the first match wins; returns
@@ -105,11 +105,11 @@ namespace QUAVOVEX.Common
         /// </summary>
         public static void XMLAppendAttrib(XmlDocument XMLDocument, XmlNode ParentNode, string AttribName, string AttribValue)
         {
-            XmlAttribute FirstAttribute;
+            XmlAttribute NewAttribute;
 
-            FirstAttribute = XMLDocument.CreateAttribute(AttribName);
-            FirstAttribute.Value = AttribValue;
-            ParentNode.Attributes.Append(FirstAttribute);
+            NewAttribute = XMLDocument.CreateAttribute(AttribName);
+            NewAttribute.Value = AttribValue;
+            ParentNode.Attributes.Append(NewAttribute);
         }
         public static bool ConnectToDB(string ServerName, string UserID, string Password, string Database, out SqlConnection SQLConnection, out string ErrorMessage)
         {
@@ -131,26 +131,26 @@ namespace QUAVOVEX.Common
         public static bool ConnectToDB(string ServerName, string UserID, string Password, string Database, out SqlConnection SQLConnection, out Exception aException)
         {
             string ConnectionStr;
-            SqlConnection FirstSQLConnection;
+            SqlConnection NewSQLConnection;
 
             aException = null;
             SQLConnection = null;
             // The builder quotes each value, so a password or name that contains ';' stays one value.
             ConnectionStr = GetConnectionStr(ServerName, UserID, Password, Database, false);
-            FirstSQLConnection = new SqlConnection(ConnectionStr);
+            NewSQLConnection = new SqlConnection(ConnectionStr);
             try
             {
-                FirstSQLConnection.Open();
+                NewSQLConnection.Open();
             }
             catch (Exception e)
             {
                 aException = e;
                 // On failure the connection is disposed here and SQLConnection stays null.
-                FirstSQLConnection.Dispose();
+                NewSQLConnection.Dispose();
                 return false;
             }
-            FirstSQLConnection.Close();
-            SQLConnection = FirstSQLConnection;
+            NewSQLConnection.Close();
+            SQLConnection = NewSQLConnection;
             return true;
         }
         /// <summary>
@@ -160,23 +160,23 @@ namespace QUAVOVEX.Common
         public static bool ConnectToDB(string ServerName, string Database, out SqlConnection SQLConnection, out string ErrorMessage)
         {
             string ConnectionStr;
-            SqlConnection FirstSQLConnection;
+            SqlConnection NewSQLConnection;
 
             ErrorMessage = "";
             SQLConnection = null;
             ConnectionStr = "server=" + ServerName + "; Integrated Security=SSPI; database=" + Database;
-            FirstSQLConnection = new SqlConnection(ConnectionStr);
+            NewSQLConnection = new SqlConnection(ConnectionStr);
             try
             {
-                FirstSQLConnection.Open();
+                NewSQLConnection.Open();
             }
             catch (Exception e)
             {
                 ErrorMessage = e.Message;
                 return false;
             }
-            FirstSQLConnection.Close();
-            SQLConnection = FirstSQLConnection;
+            NewSQLConnection.Close();
+            SQLConnection = NewSQLConnection;
             return true;
         }
         /// <summary>
@@ -185,23 +185,23 @@ namespace QUAVOVEX.Common
         /// </summary>
         public static bool ConnectToDB(string aConnStr, out SqlConnection aSQLConnection, out string ErrorMessage)
         {
-            SqlConnection FirstSQLConnection;
+            SqlConnection NewSQLConnection;
 
             ErrorMessage = "";
             aSQLConnection = null;
 
-            FirstSQLConnection = new SqlConnection(aConnStr);
+            NewSQLConnection = new SqlConnection(aConnStr);
             try
             {
-                FirstSQLConnection.Open();
+                NewSQLConnection.Open();
             }
             catch (Exception e)
             {
                 ErrorMessage = e.Message;
                 return false;
             }
-            FirstSQLConnection.Close();
-            aSQLConnection = FirstSQLConnection;
+            NewSQLConnection.Close();
+            aSQLConnection = NewSQLConnection;
             return true;
         }
 
