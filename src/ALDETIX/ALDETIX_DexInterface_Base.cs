@@ -274,7 +274,7 @@ namespace QUAVOVEX.ALDETIX
 					{
 						var searchReq = new QUAVOVEX.Platform.Common.SDBG.Models.SDBGTransactionSearch
 						{
-							bankAccountId = (int?)bankAccount.bankAccountId
+							bankAccountId = bankAccount.bankAccountId
 						};
 
 						if( param.FromDate != null && param.ToDate != null)

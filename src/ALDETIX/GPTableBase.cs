@@ -188,7 +188,7 @@ namespace QUAVOVEX.ALDETIX
           if ((l_DBType == SqlDbType.SmallInt) &&
               (Convert.ToInt32(m_RangeStartValues[i]) == int.MaxValue))
           {
-            l_Value = (short)32767;
+            l_Value = short.MaxValue;
           }
           else
           {
@@ -208,7 +208,7 @@ namespace QUAVOVEX.ALDETIX
           if ((l_DBType == SqlDbType.SmallInt) &&
               (Convert.ToInt32(m_RangeEndValues[i]) == int.MaxValue))
           {
-            l_Value = (short)32767;
+            l_Value = short.MaxValue;
           }
           else if ((l_DBType == SqlDbType.Decimal) &&
                    (Convert.ToDecimal(m_RangeEndValues[i]) == decimal.MaxValue))
@@ -361,7 +361,7 @@ namespace QUAVOVEX.ALDETIX
           if ((l_DBType == SqlDbType.SmallInt) &&
               (Convert.ToInt32(m_RangeStartValues[i]) == int.MaxValue))
           {
-            l_Value = (short)32767;
+            l_Value = short.MaxValue;
           }
           else
           {
@@ -381,7 +381,7 @@ namespace QUAVOVEX.ALDETIX
           if ((l_DBType == SqlDbType.SmallInt) &&
               (Convert.ToInt32(m_RangeEndValues[i]) == int.MaxValue))
           {
-            l_Value = (short)32767;
+            l_Value = short.MaxValue;
           }
           else if ((l_DBType == SqlDbType.Decimal) &&
                    (Convert.ToDecimal(m_RangeEndValues[i]) == decimal.MaxValue))
@@ -610,7 +610,7 @@ namespace QUAVOVEX.ALDETIX
                              l_Value);
           }
         }
-        l_Query.Add(string.Join(",", l_Values.ToList())+ " ");
+        l_Query.Add(string.Join(",", l_Values)+ " ");
         l_Query.Add("where ");
         for (int i = 0; i < m_Keys[m_PrimaryKeyIndex].Length; i++)
         {

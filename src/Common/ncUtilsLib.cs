@@ -316,10 +316,7 @@ namespace QUAVOVEX.Common
         /// </summary>
         public static int GetNextCSV(ref string Text, out string FieldValue)
         {
-            char aFieldDelimiter;
-
-            aFieldDelimiter = ',';
-            return GetNextCSV(ref Text, aFieldDelimiter, out FieldValue);
+            return GetNextCSV(ref Text, ',', out FieldValue);
         }
         /// <summary>
         /// Returns 0 on success and 1 when a closing quote is missing; on 1, Text is left unchanged
@@ -346,9 +343,9 @@ namespace QUAVOVEX.Common
                 return result;
             }
             
-            if (Convert.ToChar(Text[0]) == '"' || Convert.ToChar(Text[0]) == '\'')
+            if (Text[0] == '"' || Text[0] == '\'')
             {
-                QuoteChar = Convert.ToChar(Text[0]);
+                QuoteChar = Text[0];
                 Finished = false;
                 ValueSection = Text.Substring(1);
                 StringPos = 1;
@@ -554,7 +551,7 @@ namespace QUAVOVEX.Common
             {
                 return false;
             }
-            if (aMethodInfo == (MethodInfo)null)
+            if (aMethodInfo == null)
                 return false;
             return true;
         }
@@ -579,7 +576,7 @@ namespace QUAVOVEX.Common
                 ErrorMessage = "Failed to find Method " + MethodName + " in Object " + aObject.ToString() + " Error=" + e.Message;
                 return false;
             }
-            if (aMethodInfo == (MethodInfo)null)
+            if (aMethodInfo == null)
             {
                 ErrorMessage = "Failed to find Method " + MethodName + " in Object " + aObject.ToString();
                 return false;
@@ -745,7 +742,7 @@ namespace QUAVOVEX.Common
 
                 // A business object property with no getter, or an indexer, is not read.
                 PropertyInfo aBusObjProperty = aBusObject.GetType().GetProperty(aViewModelProps[i].Name);
-                if (aBusObjProperty != (PropertyInfo)null && aBusObjProperty.CanRead && aBusObjProperty.GetIndexParameters().Length == 0)
+                if (aBusObjProperty != null && aBusObjProperty.CanRead && aBusObjProperty.GetIndexParameters().Length == 0)
                 {
                     object srcValue = aBusObjProperty.GetValue(aBusObject, null);
                     aViewModelProps[i].SetValue(aViewModel, srcValue, null);
@@ -774,7 +771,7 @@ namespace QUAVOVEX.Common
                     continue;
 
                 PropertyInfo aBusObjProperty = aBusObject.GetType().GetProperty(aViewModelProps[i].Name);
-                if (aBusObjProperty != (PropertyInfo)null && aBusObjProperty.CanWrite)
+                if (aBusObjProperty != null && aBusObjProperty.CanWrite)
                 {
                     object srcValue = aViewModelProps[i].GetValue(aViewModel, null);
                     aBusObjProperty.SetValue(aBusObject, srcValue, null);

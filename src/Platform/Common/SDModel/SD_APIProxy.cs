@@ -76,10 +76,8 @@ namespace QUAVOVEX.Platform.Common.SDModel
             }
 
             StreamReader sr = new StreamReader(lResp.GetResponseStream());
-            string lResult = sr.ReadToEnd();
+            aResponseStr = sr.ReadToEnd();
             sr.Close();
-
-            aResponseStr = lResult;
         }
 
         /// <summary>
@@ -87,9 +85,8 @@ namespace QUAVOVEX.Platform.Common.SDModel
         /// </summary>
         public string ValidateLogin()
         {
-            string lPostData = "";
             string lResponseStr;
-            CallRestMethod("SDBankGateway/ValidateLogin/", lPostData, out lResponseStr);
+            CallRestMethod("SDBankGateway/ValidateLogin/", "", out lResponseStr);
             return lResponseStr;
         }
 
